@@ -22,9 +22,9 @@ public class JobTests
     [Fact]
     public void SoundMenuSaves1ThenRestoresTheSavedVolume()
     {
-        new Scene();
+        var scene = new Scene();
         Assert.Equal(1f, PlayerPrefs.GetFloat("sound_vol"));
-        new Scene().sound.Sound_vol_slider(0.4f);
+        scene.sound.Sound_vol_slider(0.4f);
         AudioListener.volume = 1;
         var next = new Scene();
         Assert.Equal(0.4f, AudioListener.volume);
