@@ -1,10 +1,8 @@
-using System;
-using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityStandardAssets.Characters.FirstPerson;
 
-// The start: builds the scene as the engine loads it and sends each script its Start.
+// The start: builds the scene and sends each script its Start.
 public class Scene
 {
     public FirstPersonController controller = new GameObject("PLAYER") { tag = "Player" }.AddComponent<FirstPersonController>();

@@ -1,9 +1,5 @@
 // A plain stand-in for the Unity engine and its Standard Assets: the members src/ and the start call.
-// PlayerPrefs keeps each key in a file <key>.pref in the working folder.
-using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
-using System.Threading;
 
 namespace UnityEngine
 {

@@ -1,5 +1,3 @@
-using System.IO;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
