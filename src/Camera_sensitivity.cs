@@ -33,6 +33,8 @@ public class Camera_sensitivity : MonoBehaviour {
     public void CamSens(float cam_sens)
     {
         FirstPersonController.NORM_MouseLook_sens = cam_sens;
+        Control_RUS_pref.GetComponent<Slider>().value = cam_sens;
+        Control_ENG_pref.GetComponent<Slider>().value = cam_sens;
         PlayerPrefs.SetFloat("camera_sens", cam_sens);
     }
 }

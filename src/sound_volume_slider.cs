@@ -31,6 +31,8 @@ public class sound_volume_slider : MonoBehaviour
     public void Sound_vol_slider(float sound_vol)
     {
         AudioListener.volume = sound_vol;
+        sound_Slider_RUS.GetComponent<Slider>().value = sound_vol;
+        sound_Slider_ENG.GetComponent<Slider>().value = sound_vol;
         PlayerPrefs.SetFloat("sound_vol", sound_vol);
     }
 }
